@@ -1,0 +1,9 @@
+using System;
+
+namespace InnerNet
+{
+    public class GameListing : Il2CppSystem.Object
+    {
+        public GameListing(IntPtr pointer) : base(pointer) { }
+    }
+}
