@@ -52,7 +52,7 @@ namespace UnhollowerBaseLib.Runtime
             return box;
         }
 
-        public static IntPtr GetClass(string assembly, string namespaze, string name)
+        internal static IntPtr GetClass(string assembly, string namespaze, string name)
         {
             string key = assembly + "/" + namespaze + "." + name;
             if (!Classes.TryGetValue(key, out IntPtr klass))
@@ -60,7 +60,7 @@ namespace UnhollowerBaseLib.Runtime
             return klass;
         }
 
-        public static IntPtr GetMethod(IntPtr klass, int token)
+        internal static IntPtr GetMethod(IntPtr klass, int token)
         {
             NativeClass owner = Record<NativeClass>(klass);
             if (!owner.Methods.TryGetValue(token, out IntPtr method))
@@ -68,7 +68,7 @@ namespace UnhollowerBaseLib.Runtime
             return method;
         }
 
-        public static IntPtr GetField(IntPtr klass, string name)
+        internal static IntPtr GetField(IntPtr klass, string name)
         {
             NativeClass owner = Record<NativeClass>(klass);
             if (!owner.Fields.TryGetValue(name, out IntPtr field))
@@ -79,12 +79,12 @@ namespace UnhollowerBaseLib.Runtime
         /// <summary>
         /// A field's static value: for a reference-type field, the object pointer itself.
         /// </summary>
-        public static ref IntPtr StaticValue(IntPtr field) => ref Record<StrongBox<IntPtr>>(field).Value;
+        internal static ref IntPtr StaticValue(IntPtr field) => ref Record<StrongBox<IntPtr>>(field).Value;
 
         /// <summary>
         /// Allocates an object: its class pointer, then size bytes of data.
         /// </summary>
-        public static IntPtr NewObject(IntPtr klass, int size = 0)
+        internal static IntPtr NewObject(IntPtr klass, int size = 0)
         {
             IntPtr obj = Marshal.AllocHGlobal(IntPtr.Size + size);
             *(IntPtr*)obj = klass;
@@ -94,9 +94,9 @@ namespace UnhollowerBaseLib.Runtime
         /// <summary>
         /// The object's data, after its class pointer: for a box, the value.
         /// </summary>
-        public static IntPtr Data(IntPtr obj) => obj + IntPtr.Size;
+        internal static IntPtr Data(IntPtr obj) => obj + IntPtr.Size;
 
-        public static IntPtr Invoke(IntPtr method, IntPtr obj, void** arguments, ref IntPtr exception)
+        internal static IntPtr Invoke(IntPtr method, IntPtr obj, void** arguments, ref IntPtr exception)
         {
             NativeMethod target = Record<NativeMethod>(method);
             try
@@ -113,13 +113,13 @@ namespace UnhollowerBaseLib.Runtime
             }
         }
 
-        public static string ExceptionMessage(IntPtr exception) => ReadString(*(IntPtr*)Data(exception));
+        internal static string ExceptionMessage(IntPtr exception) => ReadString(*(IntPtr*)Data(exception));
 
         /// <summary>
         /// The body that the object's class, or its nearest parent, gives for the method, else the
         /// method itself.
         /// </summary>
-        public static IntPtr GetVirtualMethod(IntPtr obj, IntPtr method)
+        internal static IntPtr GetVirtualMethod(IntPtr obj, IntPtr method)
         {
             for (NativeClass klass = Record<NativeClass>(*(IntPtr*)obj); klass != null; klass = klass.Parent)
                 if (klass.Overrides.TryGetValue(method, out IntPtr body))
@@ -127,12 +127,12 @@ namespace UnhollowerBaseLib.Runtime
             return method;
         }
 
-        public static IntPtr GetType(IntPtr klass) => Record<NativeClass>(klass).Type;
+        internal static IntPtr GetType(IntPtr klass) => Record<NativeClass>(klass).Type;
 
         /// <summary>
         /// The one System.Type object of the type, made at its first use.
         /// </summary>
-        public static IntPtr TypeObject(IntPtr type)
+        internal static IntPtr TypeObject(IntPtr type)
         {
             NativeClass klass = Record<NativeClass>(type);
             if (klass.TypeObject == IntPtr.Zero)
@@ -143,7 +143,7 @@ namespace UnhollowerBaseLib.Runtime
         /// <summary>
         /// A string object: its length, then its UTF-16 characters.
         /// </summary>
-        public static IntPtr NewString(string value)
+        internal static IntPtr NewString(string value)
         {
             if (value == null)
                 return IntPtr.Zero;
@@ -153,7 +153,7 @@ namespace UnhollowerBaseLib.Runtime
             return str;
         }
 
-        public static string ReadString(IntPtr str) => str == IntPtr.Zero ? null : new string((char*)((int*)Data(str) + 1), 0, *(int*)Data(str));
+        internal static string ReadString(IntPtr str) => str == IntPtr.Zero ? null : new string((char*)((int*)Data(str) + 1), 0, *(int*)Data(str));
 
         /// <summary>
         /// Class, method and field records live behind handles that lead back to them. A class's
