@@ -88,7 +88,6 @@ namespace UnhollowerBaseLib
 
 namespace UnhollowerBaseLib.Attributes
 {
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
     public class CallerCountAttribute : Attribute
     {
         public CallerCountAttribute(int count)
@@ -96,7 +95,6 @@ namespace UnhollowerBaseLib.Attributes
         }
     }
 
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
     public class CachedScanResultsAttribute : Attribute
     {
         public int RefRangeStart;
