@@ -15,12 +15,12 @@ public class GarbageBehaviour : MonoBehaviour
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 90034, XrefRangeEnd = 90040, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe void FixedUpdate()
     {
-        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-        IntPtr intPtr = default;
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FixedUpdate_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)null, ref intPtr);
-        // Turns any native exception reported through intPtr into a managed throw; every invoke
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IntPtr exception = default;
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FixedUpdate_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+        // Turns any native exception the invoke reported into a managed throw; every invoke
         // needs this check after it.
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 
     /// <summary>
@@ -30,9 +30,9 @@ public class GarbageBehaviour : MonoBehaviour
     [CallerCount(109)]
     public unsafe GarbageBehaviour() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<GarbageBehaviour>.NativeClassPtr))
     {
-        IntPtr intPtr = default;
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)null, ref intPtr);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        IntPtr exception = default;
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+        Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 
     static GarbageBehaviour()
@@ -47,7 +47,7 @@ public class GarbageBehaviour : MonoBehaviour
     /// <summary>
     /// Wraps an existing native object without running its native constructor.
     /// </summary>
-    public GarbageBehaviour(IntPtr a) : base(a)
+    public GarbageBehaviour(IntPtr pointer) : base(pointer)
     {
     }
 
