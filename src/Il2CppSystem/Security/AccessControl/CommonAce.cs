@@ -16,18 +16,17 @@ namespace Il2CppSystem.Security.AccessControl
 			get
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				nint intPtr = default;
-				nint* arguments = null;
+				nint exception = default;
 				// Dispatches through the object's virtual method table, so an override in a native
 				// subclass runs rather than this class's own entry; the argument array is null
 				// because the getter takes no parameters.
-				nint intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CommonAce.NativeMethodInfoPtr_get_BinaryLength_Public_Virtual_get_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref intPtr);
+				nint result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_BinaryLength_Public_Virtual_get_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
 				// Must run before the result is read: when the native call throws, the returned
 				// pointer is not a valid boxed value.
-				Il2CppException.RaiseExceptionIfNecessary(intPtr);
+				Il2CppException.RaiseExceptionIfNecessary(exception);
 				// The runtime returns value types boxed, so the int is read from the unboxed
 				// payload.
-				return *(int*)((nint)IL2CPP.il2cpp_object_unbox(intPtr2)).ToPointer();
+				return *(int*)IL2CPP.il2cpp_object_unbox(result);
 			}
 		}
 
