@@ -11,18 +11,18 @@ namespace DiscordConnect
         [CallerCount(3148)]
         public unsafe Constants() : base(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<Constants>.NativeClassPtr))
         {
-            IntPtr ret = IntPtr.Zero;
+            IntPtr exception = IntPtr.Zero;
             // Runs the native constructor on the object allocated by the base call; the null
             // argument array matches its zero parameters.
-            IL2CPP.il2cpp_runtime_invoke(DiscordConnect.Constants.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ret);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
             // Rethrows any exception the native constructor raised as a managed exception.
-            Il2CppException.RaiseExceptionIfNecessary(ret);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         /// <summary>
         /// Wraps an existing native object pointer without running the native constructor.
         /// </summary>
-        public Constants(IntPtr a) : base(a)
+        public Constants(IntPtr pointer) : base(pointer)
         {
         }
 
@@ -34,7 +34,7 @@ namespace DiscordConnect
             get
             {
                 IntPtr value;
-                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_DllName, (void*)&value);
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_DllName, &value);
                 return IL2CPP.Il2CppStringToManaged(value);
             }
             set
