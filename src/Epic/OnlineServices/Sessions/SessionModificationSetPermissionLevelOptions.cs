@@ -21,16 +21,15 @@ namespace Epic.OnlineServices.Sessions
             {
                 // Fails fast if this wrapper has no native object behind it, before any native
                 // call is made.
-                UnhollowerBaseLib.IL2CPP.Il2CppObjectBaseToPtrNotNull((UnhollowerBaseLib.Il2CppObjectBase)this);
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 IntPtr exception = default;
-                IntPtr* parameters = null;
-                IntPtr intPtr = UnhollowerBaseLib.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_PermissionLevel_Public_get_OnlineSessionPermissionLevel_0, UnhollowerBaseLib.IL2CPP.Il2CppObjectBaseToPtrNotNull((UnhollowerBaseLib.Il2CppObjectBase)this), (void**)parameters, ref exception);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_PermissionLevel_Public_get_OnlineSessionPermissionLevel_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
                 // Must run before the result is used: when the native call threw, the returned
                 // pointer is not a valid boxed value.
                 Il2CppException.RaiseExceptionIfNecessary(exception);
                 // The native getter returns the enum boxed; unboxing yields a pointer to the value
                 // inside the box, which is dereferenced here to copy it out.
-                return *(OnlineSessionPermissionLevel*)(IntPtr)UnhollowerBaseLib.IL2CPP.il2cpp_object_unbox(intPtr);
+                return *(OnlineSessionPermissionLevel*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -40,11 +39,10 @@ namespace Epic.OnlineServices.Sessions
         /// </summary>
         [CallerCount(3148)]
         public unsafe SessionModificationSetPermissionLevelOptions()
-            : this(UnhollowerBaseLib.IL2CPP.il2cpp_object_new(UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr))
+            : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr))
         {
             IntPtr exception = default;
-            IntPtr* parameters = null;
-            IntPtr intPtr = UnhollowerBaseLib.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, UnhollowerBaseLib.IL2CPP.Il2CppObjectBaseToPtrNotNull((UnhollowerBaseLib.Il2CppObjectBase)this), (void**)parameters, ref exception);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
@@ -54,13 +52,13 @@ namespace Epic.OnlineServices.Sessions
         /// </summary>
         static SessionModificationSetPermissionLevelOptions()
         {
-            UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr = UnhollowerBaseLib.IL2CPP.GetIl2CppClass("Assembly-CSharp-firstpass.dll", "Epic.OnlineServices.Sessions", "SessionModificationSetPermissionLevelOptions");
-            UnhollowerBaseLib.IL2CPP.il2cpp_runtime_class_init(UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr);
+            Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr = IL2CPP.GetIl2CppClass("Assembly-CSharp-firstpass.dll", "Epic.OnlineServices.Sessions", "SessionModificationSetPermissionLevelOptions");
+            IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr);
             // Method handles are found by metadata token, so they stay valid only while the game
             // assembly matches these tokens.
-            NativeMethodInfoPtr_get_PermissionLevel_Public_get_OnlineSessionPermissionLevel_0 = UnhollowerBaseLib.IL2CPP.GetIl2CppMethodByToken(UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr, 100665174);
-            NativeMethodInfoPtr_set_PermissionLevel_Public_set_Void_OnlineSessionPermissionLevel_0 = UnhollowerBaseLib.IL2CPP.GetIl2CppMethodByToken(UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr, 100665175);
-            NativeMethodInfoPtr__ctor_Public_Void_0 = UnhollowerBaseLib.IL2CPP.GetIl2CppMethodByToken(UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr, 100665176);
+            NativeMethodInfoPtr_get_PermissionLevel_Public_get_OnlineSessionPermissionLevel_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr, 100665174);
+            NativeMethodInfoPtr_set_PermissionLevel_Public_set_Void_OnlineSessionPermissionLevel_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr, 100665175);
+            NativeMethodInfoPtr__ctor_Public_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr, 100665176);
         }
 
         /// <summary>
@@ -72,6 +70,6 @@ namespace Epic.OnlineServices.Sessions
         }
 
         [Obsolete("Use Il2CppType.Of<T>() instead. This will be removed in a future version of unhollower.")]
-        public static Il2CppSystem.Type Il2CppType => Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(UnhollowerBaseLib.Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr));
+        public static Il2CppSystem.Type Il2CppType => Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<SessionModificationSetPermissionLevelOptions>.NativeClassPtr));
     }
 }
